@@ -11,8 +11,7 @@ while [ -e /dev/ttyUSB$n ]; do n=$((n + 1)); done
 export DDS_PORT=/dev/ttyUSB$n DDS_BOARD_END=$work/board
 gcc -shared -fPIC -o "$work/ptyioctl.so" "$root/stubs/ptyioctl.c" -ldl
 socat pty,raw,echo=0,link=$DDS_PORT pty,raw,echo=0,link=$DDS_BOARD_END &
-socat_pid=$!
-trap 'kill $socat_pid $(jobs -p) 2>/dev/null; wait; rm -rf "$work"' EXIT
+trap 'kill $(jobs -p) 2>/dev/null; wait; rm -rf "$work"' EXIT
 while [ ! -e "$DDS_PORT" ] || [ ! -e "$DDS_BOARD_END" ]; do sleep 0.1; done
 #プログラムがポートを閉じ直しても線が切れないよう、両端を開いたままにする
 exec 3<>"$DDS_PORT" 4<>"$DDS_BOARD_END"
