@@ -21,27 +21,46 @@ namespace DDS_WIN_CTR {
             return q;
         }
 
-        readonly Thread program;
+        //Mono の Windows Forms は UI スレッドが複数あると不安定なので、Program.Main はいつも同じスレッドで走らせる
+        static readonly BlockingCollection<Action> ui = StartUiThread();
+
+        static BlockingCollection<Action> StartUiThread() {
+            var q = new BlockingCollection<Action>();
+            var t = new Thread(() => { foreach (var a in q.GetConsumingEnumerable()) a(); }) { IsBackground = true };
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            return q;
+        }
+
+        readonly ManualResetEventSlim ended = new ManualResetEventSlim();
         readonly Form1 form;
 
-        //Program.Main と同じようにウィンドウを出し、Load が済むのを待つ
+        //Program.Main と同じようにウィンドウを出し、Load が済んでメッセージループが空くのを待つ
+        //(前のテストの閉じたウィンドウが一覧に残ることがあるので、破棄済みのものは除く)
         public Form1Tests() {
             while (board.TryTake(out _)) { }
-            program = new Thread(() => typeof(Form1).Assembly.EntryPoint.Invoke(null, null));
-            program.SetApartmentState(ApartmentState.STA);
-            program.IsBackground = true;
-            program.Start();
             Form1 f = null;
-            Assert.True(SpinWait.SpinUntil(() => (f = Application.OpenForms.OfType<Form1>().FirstOrDefault()) != null && f.IsHandleCreated, 20000));
+            var shown = new ManualResetEventSlim();
+            EventHandler idle = null;
+            idle = (s, e) => {
+                Application.Idle -= idle;
+                f = Application.OpenForms.OfType<Form1>().Single(x => !x.IsDisposed);
+                shown.Set();
+            };
+            ui.Add(() => {
+                Application.Idle += idle;
+                typeof(Form1).Assembly.EntryPoint.Invoke(null, null);
+                ended.Set();
+            });
+            Assert.True(shown.Wait(20000));
             form = f;
-            Do(() => { });
         }
 
         public void Dispose() {
             if (!form.IsDisposed) {
                 Do(form.Close);
             }
-            program.Join(10000);
+            ended.Wait(10000);
         }
 
         void Do(Action a) => form.Invoke(a);
@@ -111,7 +130,7 @@ namespace DDS_WIN_CTR {
             Assert.Equal("A000000000", Received(10));
             Assert.True(form.SerialPort1.IsOpen);
             Press(form.Button4);
-            Assert.True(program.Join(10000));
+            Assert.True(ended.Wait(10000));
             Assert.True(form.IsDisposed);
             Assert.False(form.SerialPort1.IsOpen);
         }
@@ -123,7 +142,7 @@ namespace DDS_WIN_CTR {
             foreach (string p in new[] { null, "/dev/ttyUSB-unplugged" }) {
                 form.BeginInvoke((Action)(() => { form.ComboBox2.SelectedItem = p; form.Button8.PerformClick(); }));
                 Form box = null;
-                Assert.True(SpinWait.SpinUntil(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form)) != null, 10000));
+                Assert.True(SpinWait.SpinUntil(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !(f is Form1))) != null, 10000));
                 Assert.Equal("COMポートがオープンできません。", box.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(box));
                 box.Invoke((Action)(() => box.Controls.OfType<Button>().Single().PerformClick()));
             }
