@@ -644,7 +644,7 @@ namespace DDS_WIN_CTR {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             set
             {
-                System.EventHandler value_EventHandler = new System.EventHandler(Button6Click);
+                System.EventHandler value_EventHandler = new System.EventHandler(Button6_Click);
                 if (_Button6 != null)
                 {
                     _Button6.Click -= value_EventHandler;
@@ -850,7 +850,7 @@ namespace DDS_WIN_CTR {
 
 
         //停止ボタンクリック（B）
-        private void Button6Click(object sender, System.EventArgs e) {
+        private void Button6_Click(object sender, System.EventArgs e) {
             if (SerialPort1.IsOpen) {
                 SerialPort1.Close();
             }
